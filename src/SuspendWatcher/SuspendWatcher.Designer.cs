@@ -141,6 +141,7 @@ namespace SuspendWatcher {
       this.DoShutdown_CommandArgs_TextBox.Name = "DoShutdown_CommandArgs_TextBox";
       this.DoShutdown_CommandArgs_TextBox.Size = new System.Drawing.Size(196, 19);
       this.DoShutdown_CommandArgs_TextBox.TabIndex = 3;
+      this.DoShutdown_CommandArgs_TextBox.TextChanged += new System.EventHandler(this.DoShutdown_CommandArgs_TextBox_TextChanged);
       // 
       // DoLogoff_CommandArgs_TextBox
       // 
@@ -148,6 +149,7 @@ namespace SuspendWatcher {
       this.DoLogoff_CommandArgs_TextBox.Name = "DoLogoff_CommandArgs_TextBox";
       this.DoLogoff_CommandArgs_TextBox.Size = new System.Drawing.Size(196, 19);
       this.DoLogoff_CommandArgs_TextBox.TabIndex = 2;
+      this.DoLogoff_CommandArgs_TextBox.TextChanged += new System.EventHandler(this.DoLogoff_CommandArgs_TextBox_TextChanged);
       // 
       // DoShutdown_CheckBox
       // 

@@ -64,12 +64,12 @@ namespace SuspendWatcher {
       } else if (e.Mode == PowerModes.Resume && !p.ResumeCommand.Enable) {
         return;
       //復帰時壊れてない
-      } else if (e.Mode == PowerModes.Resume && p.IsOK()) {
+      } else if (e.Mode == PowerModes.Resume && p.EnableDetectCrash && p.IsOK()) {
         notifyIcon.Visible = true;
         notifyIcon.ShowBalloonTip(3000, "SuspendWatcher", "スリープから復帰しました。\nRamDisk は正常です。", ToolTipIcon.Info);
 
       //復帰時壊れている
-      } else if (e.Mode == PowerModes.Resume && !p.IsOK()) {
+      } else if (e.Mode == PowerModes.Resume && p.EnableDetectCrash && !p.IsOK()) {
         notifyIcon.Visible = true;
         notifyIcon.ShowBalloonTip(3000, "SuspendWatcher", "休止状態から復帰しました。\nRamDisk は壊れているようなのでコマンドを実行します。", ToolTipIcon.Warning);
         DoWorkArgs dw = new DoWorkArgs();
@@ -338,6 +338,20 @@ namespace SuspendWatcher {
     private void DoShutdown_CheckBox_Click(object sender, EventArgs e) {
       CheckBox CheckBox = (CheckBox)sender;
       p.DoShutdown = CheckBox.Checked;
+      SaveParameter();
+    }
+
+    /// <summary>
+    /// ログオフ・シャットダウン時の shutdown.exe の引数を変更した際のイベント
+    /// </summary>
+    private void DoLogoff_CommandArgs_TextBox_TextChanged(object sender, EventArgs e) {
+      TextBox TextBox = (TextBox)sender;
+      p.LogoffCommandArgs = TextBox.Text;
+      SaveParameter();
+    }
+    private void DoShutdown_CommandArgs_TextBox_TextChanged(object sender, EventArgs e) {
+      TextBox TextBox = (TextBox)sender;
+      p.ShutdownCommandArgs = TextBox.Text;
       SaveParameter();
     }
 
