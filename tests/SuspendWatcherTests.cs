@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SuspendWatcher.Tests {
   public class SuspendWatcherTests : TestFolder {
-    string Command(string name, string type) {
+    string CommandSettings(string name, string type) {
       string path = Script(name + ".sh", "sleep 1; echo " + name + " >> shutdown.log");
       return String.Format("<{0}><CommandLine>{1}</CommandLine></{0}>", type, path);
     }
@@ -63,7 +63,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void LogoffAndShutdownFollowUpsAreSavedAndUsed() {
-      Start(Command("shutdown-command", "ShutdownCommand"));
+      Start(CommandSettings("shutdown-command", "ShutdownCommand"));
       Assert.Equal("/l", Find<TextBox>("DoLogoff_CommandArgs_TextBox").Text);
       Click(Find<CheckBox>("DoLogoff_CheckBox"));
       Find<TextBox>("DoShutdown_CommandArgs_TextBox").Text = "-r -t 5";
@@ -82,7 +82,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void LogoffRunsTheCommandThenShutdownOnlyWhenChecked() {
-      Start(Command("logoff-command", "LogoffCommand"));
+      Start(CommandSettings("logoff-command", "LogoffCommand"));
 
       Menu("デバッグ", "ログオフする");
       WaitForWorker();
@@ -113,7 +113,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void SuspendRunsTheCommandToItsEndWithoutDelay() {
-      Start(Command("suspend-command", "SuspendCommand").Replace("</CommandLine>", "</CommandLine><DelayTime>5</DelayTime>"));
+      Start(CommandSettings("suspend-command", "SuspendCommand").Replace("</CommandLine>", "</CommandLine><DelayTime>5</DelayTime>"));
 
       Stopwatch watch = Stopwatch.StartNew();
       Menu("デバッグ", "サスペンドに入る");
@@ -128,7 +128,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void ResumeWithABrokenCheckFileRunsTheCommandAndMakesItAnew() {
-      Start("<TargetDrive>R</TargetDrive>" + Command("resume-command", "ResumeCommand"));
+      Start("<TargetDrive>R</TargetDrive>" + CommandSettings("resume-command", "ResumeCommand"));
 
       Menu("デバッグ", "復帰する");
       Assert.Equal("スリープから復帰しました。\nRamDisk は正常です。", Balloon());
@@ -145,7 +145,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void ResumeInFileSystemModeRunsTheCommandOnlyOnARawDrive() {
-      Start("<TargetDrive>R</TargetDrive><FileSystemCheck>true</FileSystemCheck>" + Command("resume-command", "ResumeCommand"));
+      Start("<TargetDrive>R</TargetDrive><FileSystemCheck>true</FileSystemCheck>" + CommandSettings("resume-command", "ResumeCommand"));
       File.WriteAllBytes("R.img", new byte[1 << 20]);
 
       Menu("デバッグ", "復帰する");
@@ -161,7 +161,7 @@ namespace SuspendWatcher.Tests {
 
     [Fact]
     public void ResumeWithNoDriveWatchedRunsTheCommand() {
-      Start(Command("resume-command", "ResumeCommand"));
+      Start(CommandSettings("resume-command", "ResumeCommand"));
 
       Menu("デバッグ", "復帰する");
       Assert.Equal("スリープから復帰しました。\nコマンドを実行します。", Balloon());
