@@ -14,7 +14,8 @@ using Xunit;
 namespace SuspendWatcher.Tests {
   /// <summary>
   /// テストごとの作業フォルダ(ドライブ R: は R:\SuspendWatcher.tmp と R.img になる)と、
-  /// プログラムの設定ファイル、stubs/ の shutdown と cmd を用意する
+  /// プログラムの設定ファイル(Application.StartupPath、つまりテストホストのフォルダに置かれる)、
+  /// stubs/ の shutdown と cmd を用意する
   /// </summary>
   public abstract class TestFolder : IDisposable {
     protected static readonly string SettingsFile = Path.Combine(Application.StartupPath, "SuspendWatcher.xml");
