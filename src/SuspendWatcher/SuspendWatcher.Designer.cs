@@ -13,10 +13,10 @@ namespace SuspendWatcher {
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SuspendWatcher));
       this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
-      this.nofityIcon_Menu = new System.Windows.Forms.ContextMenuStrip(this.components);
-      this.nofityIcon_Menu_FormRestore = new System.Windows.Forms.ToolStripMenuItem();
-      this.nofityIcon_Menu_Separator1 = new System.Windows.Forms.ToolStripSeparator();
-      this.nofityIcon_Menu_Exit = new System.Windows.Forms.ToolStripMenuItem();
+      this.notifyIcon_Menu = new System.Windows.Forms.ContextMenuStrip(this.components);
+      this.notifyIcon_Menu_FormRestore = new System.Windows.Forms.ToolStripMenuItem();
+      this.notifyIcon_Menu_Separator1 = new System.Windows.Forms.ToolStripSeparator();
+      this.notifyIcon_Menu_Exit = new System.Windows.Forms.ToolStripMenuItem();
       this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
       this.groupBox3 = new System.Windows.Forms.GroupBox();
       this.DoShutdown_CommandArgs_TextBox = new System.Windows.Forms.TextBox();
@@ -53,7 +53,7 @@ namespace SuspendWatcher {
       this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
       this.label1 = new System.Windows.Forms.Label();
       this.label2 = new System.Windows.Forms.Label();
-      this.nofityIcon_Menu.SuspendLayout();
+      this.notifyIcon_Menu.SuspendLayout();
       this.toolStripContainer1.ContentPanel.SuspendLayout();
       this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
       this.toolStripContainer1.SuspendLayout();
@@ -69,39 +69,39 @@ namespace SuspendWatcher {
       // 
       this.notifyIcon.BalloonTipText = "SuspendWatcher";
       this.notifyIcon.BalloonTipTitle = "SuspendWatcher";
-      this.notifyIcon.ContextMenuStrip = this.nofityIcon_Menu;
+      this.notifyIcon.ContextMenuStrip = this.notifyIcon_Menu;
       this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
       this.notifyIcon.Text = "SuspendWatcher";
-      this.notifyIcon.BalloonTipClicked += new System.EventHandler(this.nofityIcon_Menu_FormRestore_Click);
+      this.notifyIcon.BalloonTipClicked += new System.EventHandler(this.notifyIcon_Menu_FormRestore_Click);
       this.notifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseDoubleClick);
       // 
-      // nofityIcon_Menu
+      // notifyIcon_Menu
       // 
-      this.nofityIcon_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.nofityIcon_Menu_FormRestore,
-            this.nofityIcon_Menu_Separator1,
-            this.nofityIcon_Menu_Exit});
-      this.nofityIcon_Menu.Name = "nofityIcon_Menu";
-      this.nofityIcon_Menu.Size = new System.Drawing.Size(141, 54);
+      this.notifyIcon_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.notifyIcon_Menu_FormRestore,
+            this.notifyIcon_Menu_Separator1,
+            this.notifyIcon_Menu_Exit});
+      this.notifyIcon_Menu.Name = "notifyIcon_Menu";
+      this.notifyIcon_Menu.Size = new System.Drawing.Size(141, 54);
       // 
-      // nofityIcon_Menu_FormRestore
+      // notifyIcon_Menu_FormRestore
       // 
-      this.nofityIcon_Menu_FormRestore.Name = "nofityIcon_Menu_FormRestore";
-      this.nofityIcon_Menu_FormRestore.Size = new System.Drawing.Size(140, 22);
-      this.nofityIcon_Menu_FormRestore.Text = "ウィンドウを開く";
-      this.nofityIcon_Menu_FormRestore.Click += new System.EventHandler(this.nofityIcon_Menu_FormRestore_Click);
+      this.notifyIcon_Menu_FormRestore.Name = "notifyIcon_Menu_FormRestore";
+      this.notifyIcon_Menu_FormRestore.Size = new System.Drawing.Size(140, 22);
+      this.notifyIcon_Menu_FormRestore.Text = "ウィンドウを開く";
+      this.notifyIcon_Menu_FormRestore.Click += new System.EventHandler(this.notifyIcon_Menu_FormRestore_Click);
       // 
-      // nofityIcon_Menu_Separator1
+      // notifyIcon_Menu_Separator1
       // 
-      this.nofityIcon_Menu_Separator1.Name = "nofityIcon_Menu_Separator1";
-      this.nofityIcon_Menu_Separator1.Size = new System.Drawing.Size(137, 6);
+      this.notifyIcon_Menu_Separator1.Name = "notifyIcon_Menu_Separator1";
+      this.notifyIcon_Menu_Separator1.Size = new System.Drawing.Size(137, 6);
       // 
-      // nofityIcon_Menu_Exit
+      // notifyIcon_Menu_Exit
       // 
-      this.nofityIcon_Menu_Exit.Name = "nofityIcon_Menu_Exit";
-      this.nofityIcon_Menu_Exit.Size = new System.Drawing.Size(140, 22);
-      this.nofityIcon_Menu_Exit.Text = "終了";
-      this.nofityIcon_Menu_Exit.Click += new System.EventHandler(this.nofityIcon_Menu_Exit_Click);
+      this.notifyIcon_Menu_Exit.Name = "notifyIcon_Menu_Exit";
+      this.notifyIcon_Menu_Exit.Size = new System.Drawing.Size(140, 22);
+      this.notifyIcon_Menu_Exit.Text = "終了";
+      this.notifyIcon_Menu_Exit.Click += new System.EventHandler(this.notifyIcon_Menu_Exit_Click);
       // 
       // toolStripContainer1
       // 
@@ -462,7 +462,7 @@ namespace SuspendWatcher {
       this.Text = "SuspendWatcher";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SuspendWatcher_FormClosing);
       this.Load += new System.EventHandler(this.SuspendWatcher_Load);
-      this.nofityIcon_Menu.ResumeLayout(false);
+      this.notifyIcon_Menu.ResumeLayout(false);
       this.toolStripContainer1.ContentPanel.ResumeLayout(false);
       this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
       this.toolStripContainer1.TopToolStripPanel.PerformLayout();
@@ -483,10 +483,10 @@ namespace SuspendWatcher {
     }
 
     private System.Windows.Forms.NotifyIcon notifyIcon;
-    private System.Windows.Forms.ContextMenuStrip nofityIcon_Menu;
-    private System.Windows.Forms.ToolStripMenuItem nofityIcon_Menu_FormRestore;
-    private System.Windows.Forms.ToolStripSeparator nofityIcon_Menu_Separator1;
-    private System.Windows.Forms.ToolStripMenuItem nofityIcon_Menu_Exit;
+    private System.Windows.Forms.ContextMenuStrip notifyIcon_Menu;
+    private System.Windows.Forms.ToolStripMenuItem notifyIcon_Menu_FormRestore;
+    private System.Windows.Forms.ToolStripSeparator notifyIcon_Menu_Separator1;
+    private System.Windows.Forms.ToolStripMenuItem notifyIcon_Menu_Exit;
     private System.Windows.Forms.ToolStripContainer toolStripContainer1;
     private System.Windows.Forms.MenuStrip MainMenu;
     private System.Windows.Forms.ToolStripMenuItem MainMenu_File;

@@ -17,7 +17,7 @@ namespace SuspendWatcher {
 
     Parameter p;    
     Command SelectedCommand;
-    string ParamterFilename {
+    string ParameterFilename {
       get { return Path.Combine(Application.StartupPath, "SuspendWatcher.xml"); }
     }
 
@@ -405,10 +405,10 @@ namespace SuspendWatcher {
     private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e) {
       FormOpen();
     }
-    private void nofityIcon_Menu_Exit_Click(object sender, EventArgs e) {
+    private void notifyIcon_Menu_Exit_Click(object sender, EventArgs e) {
       FormExit();
     }
-    private void nofityIcon_Menu_FormRestore_Click(object sender, EventArgs e) {
+    private void notifyIcon_Menu_FormRestore_Click(object sender, EventArgs e) {
       FormOpen();
     }
 
@@ -444,7 +444,7 @@ namespace SuspendWatcher {
     private bool LoadParameter() {
       var SerializedObj = new XmlSerializer(typeof(Parameter));
       try {
-        using (var fileStream = new FileStream(ParamterFilename, FileMode.Open)) {
+        using (var fileStream = new FileStream(ParameterFilename, FileMode.Open)) {
           p = (Parameter)SerializedObj.Deserialize(fileStream);
         }
         return true;
@@ -458,7 +458,7 @@ namespace SuspendWatcher {
     private bool SaveParameter() {
       var SerializedObj = new XmlSerializer(typeof(Parameter));
       try {
-        using (var fileStream = new FileStream(ParamterFilename, FileMode.Create)) {
+        using (var fileStream = new FileStream(ParameterFilename, FileMode.Create)) {
           SerializedObj.Serialize(fileStream, p);
         }
         return true;
