@@ -368,7 +368,7 @@ namespace SuspendWatcher {
 
       //監視する場合
       } else {
-        p.TargetDrive = ((ComboBox)sender).Text[0].ToString();
+        p.TargetDrive = ComboBox.Text[0].ToString();
         Panel_WayOfDetect.Enabled = true;
 
         if (p.FileSystemCheck) {
@@ -386,7 +386,7 @@ namespace SuspendWatcher {
     /// </summary>
     private void FileSystemCheck_RadioButton_Click(object sender, EventArgs e) {
       RadioButton RadioButton = (RadioButton)sender;
-      p.FileSystemCheck = RadioButton.Checked ? true : false;
+      p.FileSystemCheck = RadioButton.Checked;
       SaveParameter();
     }
 
@@ -395,7 +395,7 @@ namespace SuspendWatcher {
     /// </summary>
     private void FileContentsCheck_RadioButton_Click(object sender, EventArgs e) {
       RadioButton RadioButton = (RadioButton)sender;
-      p.FileSystemCheck = RadioButton.Checked ? false : true;
+      p.FileSystemCheck = !RadioButton.Checked;
       SaveParameter();
     }
 
