@@ -104,11 +104,11 @@ namespace SuspendWatcher {
         notifyIcon.Visible = true;
         notifyIcon.ShowBalloonTip(3000, "SuspendWatcher", "ログオフする前にコマンドを実行します。", ToolTipIcon.Info);
         DoWorkArgs dw = new DoWorkArgs();
-        dw.Reasons = e.Reason;
+        dw.Reason = e.Reason;
         dw.ChangePowerMode = false;
         dw.WaitForExit = true;
         dw.MakeCheckFile = false;
-        dw.DoLogOff = p.DoLogoff;
+        dw.DoLogoff = p.DoLogoff;
         backgroundWorker.RunWorkerAsync(dw);
 
       //シャットダウン変更
@@ -118,24 +118,24 @@ namespace SuspendWatcher {
         notifyIcon.Visible = true;
         notifyIcon.ShowBalloonTip(3000, "SuspendWatcher", "シャットダウンする前にコマンドを実行します。", ToolTipIcon.Info);
         DoWorkArgs dw = new DoWorkArgs();
-        dw.Reasons = e.Reason;
+        dw.Reason = e.Reason;
         dw.ChangePowerMode = false;
         dw.WaitForExit = true;
         dw.MakeCheckFile = false;
-        dw.DoShutDown = p.DoShutdown;
+        dw.DoShutdown = p.DoShutdown;
         backgroundWorker.RunWorkerAsync(dw);
       }
     }
 
     private class DoWorkArgs {
       public PowerModes PowerMode;      
-      public SessionEndReasons Reasons;
+      public SessionEndReasons Reason;
 
       public bool WaitForExit;
       public bool MakeCheckFile;
       public bool ChangePowerMode;
-      public bool DoLogOff;
-      public bool DoShutDown;
+      public bool DoLogoff;
+      public bool DoShutdown;
     }
 
     /// <summary>
@@ -147,20 +147,20 @@ namespace SuspendWatcher {
       if (dw.ChangePowerMode) {
         p.StartChangePowerModeProcess(dw.PowerMode, dw.WaitForExit);
       } else {
-        p.StartChangeSessionEndingProcess(dw.Reasons, dw.WaitForExit);
+        p.StartChangeSessionEndingProcess(dw.Reason, dw.WaitForExit);
       }
 
       if (dw.MakeCheckFile) {
         p.MakeCheckFile();
       }
 
-      if (dw.DoLogOff) {
+      if (dw.DoLogoff) {
         try {
           Process.Start("shutdown", p.LogoffCommandArgs);
         } catch {
           MessageBox.Show("ログオフできませんでした。手動でログオフしてください。");
         }
-      } else if (dw.DoShutDown) {
+      } else if (dw.DoShutdown) {
         try {
           Process.Start("shutdown", p.ShutdownCommandArgs);
         } catch {
