@@ -225,9 +225,9 @@ namespace SuspendWatcher
 			
 			Process p              = Process.Start(pInfo);
 			
-			String stringReader    = p.StandardOutput.ReadToEnd();
+			String outputText      = p.StandardOutput.ReadToEnd();
 			
-			if(Regex.IsMatch(stringReader, "^ファイル システムの種類は RAW です。\r\n"))
+			if(Regex.IsMatch(outputText, "^ファイル システムの種類は RAW です。\r\n"))
 			{
 				return true;
 			}
