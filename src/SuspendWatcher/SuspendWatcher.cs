@@ -27,13 +27,13 @@ namespace SuspendWatcher {
     public SuspendWatcher() {
       InitializeComponent();
 
-      //動詞に反応するイベント
+      //休止・復帰・ログオフ・シャットダウンに反応するイベント
       SystemEvents.PowerModeChanged += new PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);
       SystemEvents.SessionEnding += new SessionEndingEventHandler(SystemEvents_SessionEnding);
 
       //メインフォームの各パラメータ設定
       p = new Parameter();
-      //設定はパラレルで保存しておくxmlファイル
+      //設定は実行ファイルと同じフォルダの xml ファイルに保存しておく
       LoadParameter();
       ApplyForm();
       p.MakeCheckFile();
@@ -42,7 +42,7 @@ namespace SuspendWatcher {
 
     
     /// <summary>
-    /// 休止・スリープに動詞する
+    /// 休止・スリープに対応する
     /// </summary>
     private void SystemEvents_PowerModeChanged(object sender, PowerModeChangedEventArgs e) {
       //無視するモードの場合は終了
@@ -94,7 +94,7 @@ namespace SuspendWatcher {
     }
 
     /// <summary>
-    /// ログオフ・シャットダウンに動詞する
+    /// ログオフ・シャットダウンに対応する
     /// </summary>
     private void SystemEvents_SessionEnding(object sender, SessionEndingEventArgs e) {
       //ログオフ変更
